@@ -1,0 +1,79 @@
+using System;
+using Assets.Scripts.Core.Manager;
+using Assets.Scripts.General;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Assets.Scripts.UI.PopUp.ServerArena
+{
+    /// <summary>
+    /// Decides if the cross-server arena is open, comparing the server day with OpenDay from
+    /// SysOpenLvConfig entry 9. Until then it shows a countdown.
+    /// </summary>
+    public class ServerArenaControl : MonoBehaviourSingleton<ServerArenaControl>
+    {
+        [SerializeField]
+        private Text OpenTimeText;
+
+        private int second;
+        private int secondDay;
+        private int openDay;
+
+        [HideInInspector]
+        public bool OpenArena;
+
+        public void CheckServerArenaTime()
+        {
+
+            OpenTimeText.gameObject.SetActive(true);
+            openDay = SysOpenLvConfig.Get(9).OpenDay;
+
+            // While more than one day remains, it shows days left and rechecks every minute.
+            // OpenDay 7 on ServerDay 3 shows 4.
+            if (DataManager.Instance.ServerDay < openDay - 1)
+            {
+                CancelInvoke("UpdateOpenDay");
+                InvokeRepeating("UpdateOpenDay", 0, 60f);
+                OpenTimeText.text = string.Format(GameConst.StringServerArenaDayTime, openDay - DataManager.Instance.ServerDay);
+            }
+            else if (DataManager.Instance.ServerDay >= openDay)
+            {
+                OpenArena = true;
+                OpenTimeText.gameObject.SetActive(false);
+            }
+            else
+            {
+                // On the day before opening, it counts down to local midnight every second.
+                CancelInvoke("UpdateOpenTime");
+                InvokeRepeating("UpdateOpenTime", 0, 1f);
+            }
+
+
+        }
+
+        private void UpdateOpenDay()
+        {
+            // Seconds until local midnight, e.g. 21600 at 18:00.
+            secondDay = 86400 - (int)DateTime.Now.TimeOfDay.TotalSeconds;
+            if (secondDay <= 0)
+            {
+                DataManager.Instance.CheckServerDay();
+                CancelInvoke("UpdateOpenDay");
+                OpenTimeText.text = string.Format(GameConst.StringServerArenaDayTime, 10 - DataManager.Instance.ServerDay);
+            }
+        }
+
+        private void UpdateOpenTime()
+        {
+            second = 86400 - (int)DateTime.Now.TimeOfDay.TotalSeconds;
+            // Shown as hours and minutes, e.g. 5430 seconds reads 1 h 30 min.
+            OpenTimeText.text = string.Format(GameConst.StringServerArenaHourTime, second / 3600, (second % 3600) / 60);
+            if (second <= 0)
+            {
+                OpenTimeText.gameObject.SetActive(false);
+                CancelInvoke("UpdateTime");
+                OpenArena = true;
+            }
+        }
+    }
+}
