@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Core.Manager
+{
+    public enum LevelUpType
+    {
+        RebornSuccess
+    }
+}

@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Core.Manager
+{
+    public enum PayChannelType
+    {
+        None,
+        Ali,
+        WeChat
+    }
+}

@@ -1,0 +1,15 @@
+namespace Assets.Scripts.Core.Manager
+{
+    public static class PayObserver
+    {
+        public static void PayStart()
+        {
+            PayControl.CANCLICK = false;
+        }
+
+        public static void PayClose()
+        {
+            PayControl.CANCLICK = true;
+        }
+    }
+}

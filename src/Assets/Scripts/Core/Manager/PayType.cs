@@ -1,0 +1,9 @@
+namespace Assets.Scripts.Core.Manager
+{
+    public enum PayType
+    {
+        Normal,
+        First,
+        Mystery
+    }
+}

@@ -1,0 +1,13 @@
+namespace Assets.Scripts.Core.Settings
+{
+    public class MysteryData
+    {
+        public MysteriousStoreConfig MysteryStoreData;
+        public bool SoldOut;
+
+        public MysteryType Type
+        {
+            get { return (MysteryType)MysteryStoreData.Type; }
+        }
+    }
+}

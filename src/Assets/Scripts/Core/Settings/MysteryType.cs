@@ -1,0 +1,8 @@
+namespace Assets.Scripts.Core.Settings
+{
+    public enum MysteryType
+    {
+        Normal = 0,
+        Trump = 1
+    }
+}

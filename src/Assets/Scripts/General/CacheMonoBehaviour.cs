@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Assets.Scripts.General
+{
+    public class CacheMonoBehaviour : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace Assets.Scripts.General
+{
+    public class SingletonObject<T> where T : new()
+    {
+        private static T _instance;
+
+        public static T Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = new T();
+                }
+                return _instance;
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets.Scripts.UI.RedDotTip
+{
+    public enum RedDotType
+    {
+        Reborn,
+        MailRed
+    }
+}
