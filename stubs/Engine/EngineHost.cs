@@ -113,7 +113,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The open UI as indented lines: active texts, image sprites and fills, renderer materials.
+        /// The open UI as indented lines: active texts, image sprites and fills, buttons, renderer
+        /// materials.
         /// </summary>
         public static string Screen()
         {
@@ -142,20 +143,23 @@ namespace UnityEngine
                 {
                     shown.Add("[" + image.sprite?.name + (image.fillAmount < 1 ? " fill " + image.fillAmount.ToString("0.##") : "") + (image.color.a == 0 ? " clear" : "") + "]");
                 }
+                else if (c is Button button && button.enabled)
+                {
+                    shown.Add("<" + t.gameObject.name + ">");
+                }
                 else if (c is MeshRenderer mesh && mesh.material != null)
                 {
                     shown.Add("[" + mesh.material.name + "]");
                 }
             }
-            int childDepth = depth;
-            if (shown.Count > 0)
-            {
-                screen.Append(new string(' ', depth * 2)).Append(t.gameObject.name).Append(": ").AppendLine(string.Join(" ", shown));
-                childDepth++;
-            }
+            var children = new StringBuilder();
             foreach (Transform child in t.children.ToList())
             {
-                Write(child, childDepth, screen);
+                Write(child, depth + 1, children);
+            }
+            if (shown.Count > 0 || children.Length > 0)
+            {
+                screen.Append(new string(' ', depth * 2)).Append(t.gameObject.name).Append(shown.Count > 0 ? ": " : "").AppendLine(string.Join(" ", shown)).Append(children);
             }
         }
 

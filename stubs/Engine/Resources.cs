@@ -1,7 +1,8 @@
 // Stand-in for Unity's Resources: reads the files under the output's Resources/ folder. A ScriptableObject
 // comes from JSON (public fields; arrays never null, as Unity's serializer gives them), a TextAsset is the
 // file's text, a Sprite a blank placeholder named by its path, and a prefab is built from its view file:
-//   {"component": type, "arrays": {field: length}, "buttons": {name: method or ""}, "values": {field: value}}
+//   {"component": type, "active": false, "arrays": {field: length}, "values": {field: value},
+//    "buttons": {path: method of the component or ""}, "texts": {path: text}}
 // Serialized fields not given a value are built as children named after the field (array entries as
 // field0, field1, ...); a component field whose type has a view of its own is built from that view; a
 // string value of an object field is a path in the tree ("." is the root), any other value is converted.
@@ -58,22 +59,42 @@ namespace UnityEngine
             Component component = go.AddComponentUnwoken(FindType((string)view["component"]));
             JsonObject arrays = view["arrays"]?.AsObject() ?? new JsonObject();
             JsonObject values = view["values"]?.AsObject() ?? new JsonObject();
+            FillFields(go, component, arrays, values, links);
             foreach (KeyValuePair<string, JsonNode> button in view["buttons"]?.AsObject() ?? new JsonObject())
             {
-                var buttonObject = new GameObject(button.Key);
-                buttonObject.transform.SetParent(go.transform);
-                Button added = (Button)buttonObject.AddComponentUnwoken(typeof(Button));
+                var added = (Button)Place(go, button.Key, typeof(Button));
                 if ((string)button.Value != "")
                 {
                     added.onClick.AddPersistent(component, (string)button.Value);
                 }
             }
-            FillFields(go, component, arrays, values, links);
+            foreach (KeyValuePair<string, JsonNode> text in view["texts"]?.AsObject() ?? new JsonObject())
+            {
+                ((Text)Place(go, text.Key, typeof(Text))).text = (string)text.Value;
+            }
+            go.activeSelfField = (bool?)view["active"] ?? true;
             if (outermost)
             {
                 links.ForEach(link => link());
             }
             return go;
+        }
+
+        /// <summary>
+        /// Adds the component to the object at the path, made as a child of its parent path when
+        /// missing.
+        /// </summary>
+        private static Component Place(GameObject root, string path, Type type)
+        {
+            int slash = path.LastIndexOf('/');
+            Transform parent = slash < 0 ? root.transform : root.transform.Find(path.Substring(0, slash));
+            Transform target = parent.Find(path.Substring(slash + 1));
+            if (target == null)
+            {
+                target = new GameObject(path.Substring(slash + 1)).transform;
+                target.SetParent(parent);
+            }
+            return target.gameObject.AddComponentUnwoken(type);
         }
 
         private static void FillFields(GameObject go, Component component, JsonObject arrays, JsonObject values, List<Action> links)

@@ -13,7 +13,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
 {
     /// <summary>
     /// Mystery shop: one MysteryItem and its MysteryItemCover per MysteriousStoreConfig row, sold-out
-    /// flags from the server, a detail panel, and the buy.
+    /// flags from the server, the details of the bundle clicked, and the buy.
     /// </summary>
     public class UIMysteryShopForm : BaseForm
     {
@@ -21,8 +21,6 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         private MysteryItem _mysteryItem;
         [SerializeField]
         private MysteryItemCover _mysteryItemCover;
-        [SerializeField]
-        private GameObject _detailPanel;
         [SerializeField]
         private Text _detailName;
         [SerializeField]
@@ -35,7 +33,6 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         public override void OnFormShow(params object[] param)
         {
             base.OnFormShow(param);
-            _detailPanel.SetActive(false);
             DisableFormTouch();
             ConnectServer.Instance.GetPayInFo(PayInfoType.Mystery, GetMysteryInfoBack);
         }
@@ -83,7 +80,6 @@ namespace Assets.Scripts.UI.PopUp.Recharge
 
         public void ShowItemDetail(MysteryItem item)
         {
-            _detailPanel.SetActive(true);
             _detailName.text = item._mysteryData.MysteryStoreData.Name;
             _detailDescribe.text = item._mysteryData.MysteryStoreData.SkillDesc;
             _detailCover.SetMysteryDes(item._mysteryData.MysteryStoreData.Contents);
@@ -116,8 +112,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
                     CloseForm();
                     break;
                 case "CloseDetail":
-                    _detailPanel.SetActive(false);
-                    break;
+                            break;
             }
         }
     }
