@@ -42,7 +42,7 @@ public static class Program
             }
             Console.WriteLine("> " + line);
             Run(words[0], words.Skip(1).ToArray());
-            Settle(0.1f);
+            Settle(0.5f);
             Console.Write(EngineHost.Screen());
         }
     }

@@ -113,8 +113,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The open UI as indented lines: active texts, image sprites and fills, buttons, renderer
-        /// materials.
+        /// The open UI as indented lines: positions, active texts, image sprites and fills, buttons,
+        /// renderer materials.
         /// </summary>
         public static string Screen()
         {
@@ -133,6 +133,10 @@ namespace UnityEngine
                 return;
             }
             var shown = new List<string>();
+            if (t is RectTransform rect && (rect.anchoredPosition.x != 0 || rect.anchoredPosition.y != 0))
+            {
+                shown.Add("@" + rect.anchoredPosition.x + "," + rect.anchoredPosition.y);
+            }
             foreach (Component c in t.gameObject.components)
             {
                 if (c is Text text && text.enabled && text.text.Length > 0)

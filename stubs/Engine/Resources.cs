@@ -81,20 +81,27 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Adds the component to the object at the path, made as a child of its parent path when
-        /// missing.
+        /// Adds the component to the object at the path; missing objects on the path are made.
         /// </summary>
         private static Component Place(GameObject root, string path, Type type)
         {
-            int slash = path.LastIndexOf('/');
-            Transform parent = slash < 0 ? root.transform : root.transform.Find(path.Substring(0, slash));
-            Transform target = parent.Find(path.Substring(slash + 1));
-            if (target == null)
+            return Locate(root, path).AddComponentUnwoken(type);
+        }
+
+        private static GameObject Locate(GameObject root, string path)
+        {
+            Transform target = root.transform;
+            foreach (string part in path == "." ? new string[0] : path.Split('/'))
             {
-                target = new GameObject(path.Substring(slash + 1)).transform;
-                target.SetParent(parent);
+                Transform child = target.Find(part);
+                if (child == null)
+                {
+                    child = new GameObject(part).transform;
+                    child.SetParent(target);
+                }
+                target = child;
             }
-            return target.gameObject.AddComponentUnwoken(type);
+            return target.gameObject;
         }
 
         private static void FillFields(GameObject go, Component component, JsonObject arrays, JsonObject values, List<Action> links)
@@ -165,7 +172,7 @@ namespace UnityEngine
 
         private static Object Resolve(GameObject root, Type type, string path)
         {
-            GameObject target = path == "." ? root : root.transform.Find(path).gameObject;
+            GameObject target = Locate(root, path);
             if (type == typeof(GameObject))
             {
                 return target;

@@ -33,6 +33,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         public override void OnFormShow(params object[] param)
         {
             base.OnFormShow(param);
+            _detailCover.gameObject.SetActive(false);
             DisableFormTouch();
             ConnectServer.Instance.GetPayInFo(PayInfoType.Mystery, GetMysteryInfoBack);
         }
@@ -80,6 +81,9 @@ namespace Assets.Scripts.UI.PopUp.Recharge
 
         public void ShowItemDetail(MysteryItem item)
         {
+            _detailCover.gameObject.SetActive(true);
+            _detailCover.SetLimitVisible(DataManager.Instance.PlayerData.PlayerLevel < item._mysteryData.MysteryStoreData.LevelLimit, item._mysteryData.MysteryStoreData.LevelLimit);
+            _detailCover.SetSoldOutVisible(item._mysteryData.SoldOut);
             _detailName.text = item._mysteryData.MysteryStoreData.Name;
             _detailDescribe.text = item._mysteryData.MysteryStoreData.SkillDesc;
             _detailCover.SetMysteryDes(item._mysteryData.MysteryStoreData.Contents);
