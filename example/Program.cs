@@ -47,7 +47,7 @@ public static class Program
         }
     }
 
-    private static void Run(string command, string[] args)
+    public static void Run(string command, string[] args)
     {
         switch (command)
         {
@@ -76,7 +76,7 @@ public static class Program
                 Settle(float.Parse(args[0]));
                 break;
             case "call":
-                if (!Rows.TryGetValue(args[0], out Component row))
+                if (!Rows.TryGetValue(args[0], out Component row) || row == null)
                 {
                     GameObject built = Object.Instantiate(Resources.Load<GameObject>("UI/" + args[0]));
                     row = built.GetComponentsInChildren<Component>(true).First(c => c.GetType().Name == args[0]);
@@ -105,7 +105,7 @@ public static class Program
     /// <summary>
     /// Frames for at least the given time, then on until no request waits for its answer.
     /// </summary>
-    private static void Settle(float seconds)
+    public static void Settle(float seconds)
     {
         float end = Time.time + seconds;
         for (int i = 0; i < 3000 && (Time.time < end || ConnectServer.Instance.Pending > 0); i++)

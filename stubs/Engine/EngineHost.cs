@@ -83,13 +83,13 @@ namespace UnityEngine
 
         /// <summary>
         /// Finds an object of the open UI by name (first match, depth first) or by an a/b/c path
-        /// from a root.
+        /// whose a is any object; the roots made last are searched first.
         /// </summary>
         public static GameObject Find(string nameOrPath)
         {
             foreach (GameObject root in GameObject.Roots.Where(r => !r.prefab && r.activeSelf).Reverse().ToList())
             {
-                Transform found = nameOrPath.Contains('/') ? root.transform.Find(nameOrPath) ?? FindByPath(root.transform, nameOrPath) : FindByName(root.transform, nameOrPath);
+                Transform found = nameOrPath.Contains('/') ? FindByPath(root.transform, nameOrPath) : FindByName(root.transform, nameOrPath);
                 if (found != null)
                 {
                     return found.gameObject;
@@ -109,7 +109,8 @@ namespace UnityEngine
 
         private static Transform FindByPath(Transform t, string path)
         {
-            return t.Find(path) ?? t.children.Select(c => FindByPath(c, path)).FirstOrDefault(f => f != null);
+            Transform found = path.StartsWith(t.gameObject.name + "/") ? t.Find(path.Substring(t.gameObject.name.Length + 1)) : null;
+            return found ?? t.children.Select(c => FindByPath(c, path)).FirstOrDefault(f => f != null);
         }
 
         /// <summary>
