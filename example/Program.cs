@@ -103,17 +103,21 @@ public static class Program
     }
 
     /// <summary>
-    /// Frames for at least the given time, then on until no request waits for its answer.
+    /// Frames for the given time; while a request waits for its answer, frames that take no time.
     /// </summary>
     public static void Settle(float seconds)
     {
         float end = Time.time + seconds;
-        for (int i = 0; i < 3000 && (Time.time < end || ConnectServer.Instance.Pending > 0); i++)
+        for (int i = 0; i < 5000 && (Time.time < end || ConnectServer.Instance.Pending > 0); i++)
         {
-            EngineHost.Frame();
             if (ConnectServer.Instance.Pending > 0)
             {
-                Thread.Sleep(2);
+                Thread.Sleep(1);
+                EngineHost.Frame(0);
+            }
+            else
+            {
+                EngineHost.Frame();
             }
         }
     }
