@@ -59,7 +59,7 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
             {
                 DataManager.Instance.CheckServerDay();
                 CancelInvoke("UpdateOpenDay");
-                OpenTimeText.text = string.Format(GameConst.StringServerArenaDayTime, 10 - DataManager.Instance.ServerDay);
+                OpenTimeText.text = string.Format(GameConst.StringServerArenaDayTime, openDay - DataManager.Instance.ServerDay);
             }
         }
 
@@ -71,7 +71,7 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
             if (second <= 0)
             {
                 OpenTimeText.gameObject.SetActive(false);
-                CancelInvoke("UpdateTime");
+                CancelInvoke("UpdateOpenTime");
                 OpenArena = true;
             }
         }
