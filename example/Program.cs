@@ -41,7 +41,14 @@ public static class Program
                 continue;
             }
             Console.WriteLine("> " + line);
-            Run(words[0], words.Skip(1).ToArray());
+            try
+            {
+                Run(words[0], words.Skip(1).ToArray());
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("(" + (e.InnerException ?? e).Message + ")");
+            }
             Settle(0.5f);
             Console.Write(EngineHost.Screen());
         }
