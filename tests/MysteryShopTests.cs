@@ -1,5 +1,6 @@
 using Assets.Scripts.Core.Settings;
 using Assets.Scripts.UI;
+using Assets.Scripts.UI.Base;
 using Assets.Scripts.UI.PopUp.Recharge;
 using PaySdk;
 using UnityEngine;
@@ -39,8 +40,8 @@ public class MysteryShopTests
     {
         using var play = new Play();
         play.Do("open UIMysteryShopForm");
-        MysteryItem first = UIManager.Instance.GetForm(UIFormId.UIMysteryShopForm).GetComponentsInChildren<MysteryItem>(true)[0];
-        first.Init(new MysteryData { MysteryStoreData = MysteriousStoreConfig.Get(2) }, Object.Instantiate(first.GetComponent<Transform>().parent.GetComponentsInChildren<MysteryItemCover>(true)[0]));
+        BaseForm form = UIManager.Instance.GetForm(UIFormId.UIMysteryShopForm);
+        form.GetComponentsInChildren<MysteryItem>(true)[0].Init(new MysteryData { MysteryStoreData = MysteriousStoreConfig.Get(2) }, form.GetComponentsInChildren<MysteryItemCover>(true)[0]);
         Assert.DoesNotContain("Trump", play.Do("wait 0"));
     }
 }

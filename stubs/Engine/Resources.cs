@@ -37,7 +37,9 @@ namespace UnityEngine
             }
             if (typeof(T) == typeof(GameObject))
             {
-                GameObject prefab = BuildView(path, JsonNode.Parse(json).AsObject(), new List<Action>());
+                var links = new List<Action>();
+                GameObject prefab = BuildView(path, JsonNode.Parse(json).AsObject(), links);
+                links.ForEach(link => link());
                 prefab.prefab = true;
                 return (T)(Object)prefab;
             }
@@ -54,8 +56,6 @@ namespace UnityEngine
         private static GameObject BuildView(string name, JsonObject view, List<Action> links)
         {
             var go = new GameObject(name.Split('/').Last());
-            bool outermost = links.Count == 0;
-            links.Add(() => { });
             Component component = go.AddComponentUnwoken(FindType((string)view["component"]));
             JsonObject arrays = view["arrays"]?.AsObject() ?? new JsonObject();
             JsonObject values = view["values"]?.AsObject() ?? new JsonObject();
@@ -73,10 +73,6 @@ namespace UnityEngine
                 ((Text)Place(go, text.Key, typeof(Text))).text = (string)text.Value;
             }
             go.activeSelfField = (bool?)view["active"] ?? true;
-            if (outermost)
-            {
-                links.ForEach(link => link());
-            }
             return go;
         }
 
