@@ -24,7 +24,6 @@ namespace UnityEngine
 
         public static void Frame(float deltaTime = 1f / 30f)
         {
-            Time.deltaTime = deltaTime;
             Time.time += deltaTime;
             foreach (MonoBehaviour behaviour in ActiveBehaviours().ToList())
             {
@@ -76,7 +75,7 @@ namespace UnityEngine
             foreach (Behaviour handler in target.components.OfType<Behaviour>().Where(b => b.enabled).ToList())
             {
                 (handler as Button)?.onClick.Invoke();
-                (handler as IPointerClickHandler)?.OnPointerClick(new PointerEventData { pointerPress = target });
+                (handler as IPointerClickHandler)?.OnPointerClick(new PointerEventData());
             }
             return true;
         }

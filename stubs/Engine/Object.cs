@@ -317,7 +317,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return _parent; }
-            set { SetParent(value); }
         }
 
         public int childCount

@@ -70,7 +70,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime { get; internal set; }
     }
 
     public class Sprite : Object
@@ -245,7 +244,6 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData
     {
-        public GameObject pointerPress;
     }
 
     public interface IPointerClickHandler
