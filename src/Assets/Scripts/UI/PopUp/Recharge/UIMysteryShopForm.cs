@@ -115,8 +115,6 @@ namespace Assets.Scripts.UI.PopUp.Recharge
                 case "Close":
                     CloseForm();
                     break;
-                case "CloseDetail":
-                            break;
             }
         }
     }
