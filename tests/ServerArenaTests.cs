@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using Assets.Scripts.Core.Manager;
 using Assets.Scripts.UI.PopUp.ServerArena;
 using Xunit;
@@ -27,6 +29,22 @@ public class ServerArenaTests
         Assert.Matches("OpenTimeText: \\d+小时\\d+分后开启", play.Do("call ServerArenaControl CheckServerArenaTime"));
         DataManager.Instance.ServerDay = 7;
         Assert.DoesNotContain("OpenTimeText", play.Do("call ServerArenaControl CheckServerArenaTime"));
+        Assert.True(ServerArenaControl.Instance.OpenArena);
+    }
+
+    [Fact]
+    public void MidnightRefreshesTheDaysAndEndsTheCountdown()
+    {
+        using var play = new Play();
+        FieldInfo midnight = typeof(ServerArenaControl).GetField("midnight", BindingFlags.NonPublic | BindingFlags.Instance);
+        play.Do("call ServerArenaControl CheckServerArenaTime");
+        midnight.SetValue(ServerArenaControl.Instance, DateTime.Now);
+        Assert.Contains("OpenTimeText: 3天后开启", play.Do("wait 61"));
+        Assert.Equal(4, DataManager.Instance.ServerDay);
+        DataManager.Instance.ServerDay = 6;
+        play.Do("call ServerArenaControl CheckServerArenaTime");
+        midnight.SetValue(ServerArenaControl.Instance, DateTime.Now);
+        Assert.DoesNotContain("OpenTimeText", play.Do("wait 2"));
         Assert.True(ServerArenaControl.Instance.OpenArena);
     }
 }

@@ -18,6 +18,7 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
         private int second;
         private int secondDay;
         private int openDay;
+        private DateTime midnight;
 
         [HideInInspector]
         public bool OpenArena;
@@ -27,6 +28,7 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
 
             OpenTimeText.gameObject.SetActive(true);
             openDay = SysOpenLvConfig.Get(9).OpenDay;
+            midnight = DateTime.Today.AddDays(1);
 
             // While more than one day remains, it shows days left and rechecks every minute.
             // OpenDay 7 on ServerDay 3 shows 4.
@@ -53,8 +55,8 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
 
         private void UpdateOpenDay()
         {
-            // Seconds until local midnight, e.g. 21600 at 18:00.
-            secondDay = 86400 - (int)DateTime.Now.TimeOfDay.TotalSeconds;
+            // Seconds until the local midnight ahead when the check began, e.g. 21600 at 18:00.
+            secondDay = (int)(midnight - DateTime.Now).TotalSeconds;
             if (secondDay <= 0)
             {
                 DataManager.Instance.CheckServerDay();
@@ -65,7 +67,7 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
 
         private void UpdateOpenTime()
         {
-            second = 86400 - (int)DateTime.Now.TimeOfDay.TotalSeconds;
+            second = (int)(midnight - DateTime.Now).TotalSeconds;
             // Shown as hours and minutes, e.g. 5430 seconds reads 1 h 30 min.
             OpenTimeText.text = string.Format(GameConst.StringServerArenaHourTime, second / 3600, (second % 3600) / 60);
             if (second <= 0)
