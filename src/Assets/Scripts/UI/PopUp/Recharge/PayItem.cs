@@ -101,7 +101,10 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             }
             // A clear color hides the tag without deactivating its object.
             doublImage.color = isDouble ? Color.white : Color.clear;
-            RefreshD();
+            if (payConfig != null)
+            {
+                RefreshD();
+            }
         }
         private void InitInfo()
         {
