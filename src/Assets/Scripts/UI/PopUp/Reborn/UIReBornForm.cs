@@ -125,7 +125,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
             base.OnFormShow(param);
             RebornSure = false;
             // Touch stays disabled until ConditionServerBack answers.
-            ConnnectToServer();
+            ConnectToServer();
         }
 
         public override void OnFormHide()
@@ -137,7 +137,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
         public override void OnFormDiscover()
         {
             base.OnFormDiscover();
-            ConnnectToServer();
+            ConnectToServer();
         }
 
         public override void OnClick(GameObject o)
@@ -299,7 +299,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
         /// <summary>
         /// 向服务器请求数据
         /// </summary>
-        private void ConnnectToServer()
+        private void ConnectToServer()
         {
             DisableFormTouch();
             ConnectServer.Instance.GetRebornConditions(ConditionServerBack);
@@ -335,7 +335,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
                 MonoBehaviourSingleton<DataManager>.Instance.PlayerData.SetPlayerChapterData(null);
                 // Fetches conditions again so the form shows the new level's config. This happens
                 // only when "y" is present.
-                ConnnectToServer();
+                ConnectToServer();
             }
             // The dirty flag and the particle run on every success code, with or without "y".
             MonoBehaviourSingleton<RedTipControl>.Instance.SetServerRedDotDirty(RedDotType.Reborn);

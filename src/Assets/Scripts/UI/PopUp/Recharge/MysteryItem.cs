@@ -49,8 +49,8 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             mysteryItemCover.SetMysteryDes(_mysteryData.MysteryStoreData.Contents);
             // The limit overlay shows while PlayerLevel is below LevelLimit and hides at exactly
             // LevelLimit.
-            bool ktr = MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevel < _mysteryData.MysteryStoreData.LevelLimit;
-            mysteryItemCover.SetLimitVisible(ktr, _mysteryData.MysteryStoreData.LevelLimit);
+            bool belowLimit = MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevel < _mysteryData.MysteryStoreData.LevelLimit;
+            mysteryItemCover.SetLimitVisible(belowLimit, _mysteryData.MysteryStoreData.LevelLimit);
             mysteryItemCover.SetSoldOutVisible(mysteryData.SoldOut);
             gameObject.SetActive(true);
             // Only Trump bundles get an icon. Other types clear any child left from a bundle this

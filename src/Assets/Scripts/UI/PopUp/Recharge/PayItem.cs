@@ -80,7 +80,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             InitInfo();
             // Runs with whatever _isDouble held before. SetIsDouble afterwards refreshes the texts
             // again.
-            RefreshD();
+            RefreshDiamonds();
             Money.text = string.Format(GameConst.StringRMB, payConfig.Price);
             base.gameObject.SetActive(true);
             ButtonBuy.gameObject.SetActive(true);
@@ -103,7 +103,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             doublImage.color = isDouble ? Color.white : Color.clear;
             if (payConfig != null)
             {
-                RefreshD();
+                RefreshDiamonds();
             }
         }
         private void InitInfo()
@@ -111,14 +111,14 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             PayStartText.text = GameConst.StringPayInitText;
             PayEndText.text = GameConst.StringPayEndText;
         }
-        private void RefreshD()
+        private void RefreshDiamonds()
         {
             // Example: Diamond 60 with FirstPay 60 shows 120. With ExtraDiamond 6 it shows 66.
-            int gitf = _isDouble ? payConfig.FirstPay : payConfig.ExtraDiamond;
-            AllDiamondNum.text = string.Format(GameConst.StringPayDiamondText, payConfig.Diamond + gitf);
+            int gift = _isDouble ? payConfig.FirstPay : payConfig.ExtraDiamond;
+            AllDiamondNum.text = string.Format(GameConst.StringPayDiamondText, payConfig.Diamond + gift);
             PayRealNum.text = string.Format(GameConst.StringPayDiamondText, payConfig.Diamond);
             PayGiftText.text = _isDouble ? GameConst.StringPayFirstGiftText : GameConst.StringPayLastGiftText;
-            PayGiftNum.text = string.Format(GameConst.StringPayDiamondText, gitf);
+            PayGiftNum.text = string.Format(GameConst.StringPayDiamondText, gift);
 
             // Only the title and the gift label depend on the double state. The gift number stays
             // visible either way.

@@ -149,7 +149,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             MonoBehaviourSingleton<PayControl>.Instance.CheckPayForUseType(PayType.First, firstPayId, GetPayBack, string.Format(GameConst.StringPayTip, _payProductConfig.Price / 100), _payProductConfig.Price / 100);
         }
 
-        private void GetPayBack(int code, JsonData jsonStr)
+        private void GetPayBack(int code, JsonData data)
         {
             switch (code)
             {
@@ -157,8 +157,8 @@ namespace Assets.Scripts.UI.PopUp.Recharge
                 case 0:
                     // The first element of the reply is kept as the order id before payment
                     // starts.
-                    PayControl.PayOrderID = jsonStr[0].ToString();
-                    MonoBehaviourSingleton<PayControl>.Instance.GoToPay(jsonStr, _payProductConfig.Desc, PayChannelType.None);
+                    PayControl.PayOrderID = data[0].ToString();
+                    MonoBehaviourSingleton<PayControl>.Instance.GoToPay(data, _payProductConfig.Desc, PayChannelType.None);
                     break;
                 default:
                     ErrorCode.PayErrorTips(code);
@@ -171,14 +171,14 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             }
         }
 
-        private void GetPayFirstInFo(int code, JsonData jsonStr)
+        private void GetPayFirstInFo(int code, JsonData data)
         {
             switch (code)
             {
                 //请求成功
                 case 0:
                     // The reward list is element 1 of the reply.
-                    ShowForm(jsonStr[1]);
+                    ShowForm(data[1]);
                     break;
                 //首冲请求失败
                 case 832:
@@ -199,11 +199,11 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         /// <summary>
         /// 初始化奖励
         /// </summary>
-        /// <param name="jsonStr"></param>
-        private void ShowForm(JsonData jsonStr)
+        /// <param name="data"></param>
+        private void ShowForm(JsonData data)
         {
             _items.Clear();
-            _items = MonoBehaviourSingleton<DropManager>.Instance.GetItemsFormJsonMail(jsonStr, 0);
+            _items = MonoBehaviourSingleton<DropManager>.Instance.GetItemsFormJsonMail(data, 0);
             // A null or empty result leaves the reward list as it was.
             if (_items != null&&_items.Count>0)
             {

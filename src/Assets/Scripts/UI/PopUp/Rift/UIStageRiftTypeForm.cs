@@ -21,7 +21,7 @@ namespace Assets.Scripts.UI.PopUp.Rift
         [SerializeField]
         public Transform RewardItemParent;
         public RewardListBar RewardList;
-        private List<BaseItem> _reawardItems;
+        private List<BaseItem> _rewardItems;
 
         [Space(5)]
         [SerializeField]
@@ -67,7 +67,7 @@ namespace Assets.Scripts.UI.PopUp.Rift
             // This is only the initial capacity. The list still grows if a stage lists more than
             // eight rewards.
             int maxNum = 8;
-            _reawardItems = new List<BaseItem>(maxNum);
+            _rewardItems = new List<BaseItem>(maxNum);
         }
 
         public override void OnFormShow(params object[] param)
@@ -104,7 +104,7 @@ namespace Assets.Scripts.UI.PopUp.Rift
             // Slots go back to the reward list and the item list is emptied, so the next stage
             // does not show stale rewards.
             RewardList.RecycleItems();
-            _reawardItems.Clear();
+            _rewardItems.Clear();
         }
 
         public override void OnClick(GameObject button)
@@ -220,15 +220,15 @@ namespace Assets.Scripts.UI.PopUp.Rift
                     break;
             }
 
-            _reawardItems.Clear();
+            _rewardItems.Clear();
             // ShowDrop is a flat list of pairs, and pair i is elements 2i and 2i+1. A length of 6
             // gives three items, and an odd trailing element is ignored.
             for (int i = 0; i < rewardData.Length / 2; i++)
             {
-                _reawardItems.Add(ItemTransformer.TransformItem(rewardData[i * 2], rewardData[i * 2 + 1], 1));
+                _rewardItems.Add(ItemTransformer.TransformItem(rewardData[i * 2], rewardData[i * 2 + 1], 1));
             }
 
-            RewardList.Init(_reawardItems);
+            RewardList.Init(_rewardItems);
         }
 
         private void EnterSweep()

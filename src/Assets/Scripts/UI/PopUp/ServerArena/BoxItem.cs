@@ -33,15 +33,15 @@ namespace Assets.Scripts.UI.PopUp.ServerArena
             RefreshBoxItem(finish, isGet);
         }
 
-        public void InitBoxPosition(int id, float _positonX, int maxKillNum)
+        public void InitBoxPosition(int id, float positionX, int maxKillNum)
         {
             BoxID = id;
             peakArenaChestConfig = PeakArenaChestConfig.Get(100 + BoxID);
             // Position is this chest's kill count over the largest, e.g. 30 of 120 places it at
-            // 0.25 of _positonX. It is then shifted right by half the box width.
+            // 0.25 of positionX. It is then shifted right by half the box width.
             float x = (float)peakArenaChestConfig.KillNum / maxKillNum ;
             RectTransform thisTransform = transform.GetComponent<RectTransform>();
-            thisTransform.anchoredPosition = new Vector2(x * _positonX + thisTransform.sizeDelta.x / 2, thisTransform.anchoredPosition.y);
+            thisTransform.anchoredPosition = new Vector2(x * positionX + thisTransform.sizeDelta.x / 2, thisTransform.anchoredPosition.y);
         }
 
         public void RefreshBoxItem(bool finish, bool isGet)
