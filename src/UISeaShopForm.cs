@@ -172,7 +172,7 @@ public class UISeaShopForm : BaseForm
             nextLvImage.sprite = SpriteManager.Instance.GetSprite(nextSeaShopConfig.LvIcon);
 
             // The fill is total paid over the next level's total need, e.g. 30/100 gives 0.3.
-            seaLvProgress.fillAmount = (float)CurrentPay / (float)nextSeaShopConfig.Need;
+            seaLvProgress.fillAmount = (float)CurrentPay / nextSeaShopConfig.Need;
         }
 
         // If the reply has no "f" row data, the form closes.

@@ -237,7 +237,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
             {
                 JsonData expData = data["d"];
                 // Parsed through its string form as a long, then stored as float.
-                CurrentExp = long.Parse(((object)expData[0]).ToString());
+                CurrentExp = long.Parse(expData[0].ToString());
                 _expPanel.LvExpCount = (int)expData[1];
             }
             // If the experience panel was left open, it is refreshed with the values from this
@@ -330,7 +330,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
                 MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevelId = (int)Level[3];
                 MonoBehaviourSingleton<DataManager>.Instance.PlayerData.SetReincarnationLevel((int)Level[1]);
                 // Example: 2 at index 1 sets the level to 20001 with 0 experience.
-                MonoBehaviourSingleton<PlayerController>.Instance.SetLevelAndExp((int)(Level[1]) * 10000 + 1, 0);
+                MonoBehaviourSingleton<PlayerController>.Instance.SetLevelAndExp((int)Level[1] * 10000 + 1, 0);
                 MonoBehaviourSingleton<GameManager>.Instance.SetGameMode(GameMode.LevelNormal);
                 MonoBehaviourSingleton<DataManager>.Instance.PlayerData.SetPlayerChapterData(null);
                 // Fetches conditions again so the form shows the new level's config. This happens

@@ -82,7 +82,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             // again.
             RefreshDiamonds();
             Money.text = string.Format(GameConst.StringRMB, payConfig.Price);
-            base.gameObject.SetActive(true);
+            gameObject.SetActive(true);
             ButtonBuy.gameObject.SetActive(true);
         }
 

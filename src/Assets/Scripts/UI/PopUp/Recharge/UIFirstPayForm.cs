@@ -21,7 +21,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         private PayProductConfig _payProductConfig;
 
         [Space(10)]
-        public Assets.Scripts.UI.Customs.RewardListBar RewardList;
+        public RewardListBar RewardList;
 
         [SerializeField]
         private GameObject[] buyButtonGameObjects;

@@ -200,22 +200,18 @@ namespace Assets.Scripts.UI.PopUp.Rift
             {
                 case RiftType.VipRift:
                     DungeonVipConfig vipConfig = DungeonVipConfig.Get(riftStage.StageID);
-                    rewardData = new int[vipConfig.ShowDrop.Length];
                     rewardData = vipConfig.ShowDrop;
                     break;
                 case RiftType.GodRift:
                     DungeonGoldConfig goldConfig = DungeonGoldConfig.Get(riftStage.StageID);
-                    rewardData = new int[goldConfig.ShowDrop.Length];
                     rewardData = goldConfig.ShowDrop;
                     break;
                 case RiftType.FeatherRift:
                     DungeonFeatherConfig featherConfig = DungeonFeatherConfig.Get(riftStage.StageID);
-                    rewardData = new int[featherConfig.ShowDrop.Length];
                     rewardData = featherConfig.ShowDrop;
                     break;
                 default:
                     DungeonItemConfig itemConfig = DungeonItemConfig.Get(riftStage.StageID);
-                    rewardData = new int[itemConfig.ShowDrop.Length];
                     rewardData = itemConfig.ShowDrop;
                     break;
             }
