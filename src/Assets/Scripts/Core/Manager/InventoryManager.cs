@@ -19,7 +19,7 @@ namespace Assets.Scripts.Core.Manager
         /// </summary>
         public void AddItemByJson(JsonData items)
         {
-            foreach (BaseItem item in MonoBehaviourSingleton<DropManager>.Instance.GetItemsFormJsonMail(items, 0))
+            foreach (BaseItem item in DropManager.Instance.GetItemsFormJsonMail(items, 0))
             {
                 switch (item.Head)
                 {

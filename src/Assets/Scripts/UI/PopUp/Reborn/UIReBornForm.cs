@@ -57,7 +57,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
         {
             get
             {
-                return MonoBehaviourSingleton<DataManager>.Instance.PlayerData.ReincarnationLevel;
+                return DataManager.Instance.PlayerData.ReincarnationLevel;
             }
         }
         /// <summary>
@@ -157,7 +157,7 @@ namespace Assets.Scripts.UI.PopUp.Reborn
                     }
                     else
                     {
-                        MonoBehaviourSingleton<TipControl>.Instance.Tip_One(GameConst.StringMaxLevel);
+                        TipControl.Instance.Tip_One(GameConst.StringMaxLevel);
                     }
                     break;
                 case "Reborn":
@@ -166,26 +166,26 @@ namespace Assets.Scripts.UI.PopUp.Reborn
                         //条件不足提示
                         if (!_conditionEnough)
                         {
-                            MonoBehaviourSingleton<TipControl>.Instance.Tip_One(GameConst.StringTipTaskUndo);
+                            TipControl.Instance.Tip_One(GameConst.StringTipTaskUndo);
                             return;
                         }
                         //经验不足提示
                         if (!ExpEnough)
                         {
-                            MonoBehaviourSingleton<TipControl>.Instance.Tip_One(GameConst.StringRebornExpNotEnough);
+                            TipControl.Instance.Tip_One(GameConst.StringRebornExpNotEnough);
                             return;
                         }
                         RebornSure = true;
                     }
                     else
                     {
-                        MonoBehaviourSingleton<TipControl>.Instance.Tip_One(GameConst.StringMaxLevel);
+                        TipControl.Instance.Tip_One(GameConst.StringMaxLevel);
                     }
                     break;
                 case "Confirm":
                     // When CanChangeMode returns false the click does nothing and the confirm
                     // panel stays open.
-                    if (MonoBehaviourSingleton<GameManager>.Instance.CanChangeMode())
+                    if (GameManager.Instance.CanChangeMode())
                     {
                         RebornSure = false;
                         // RebornCommitBack re-enables touch whatever code comes back.
@@ -321,25 +321,25 @@ namespace Assets.Scripts.UI.PopUp.Reborn
             }
             if (data.Keys.Contains("d"))
             {
-                MonoBehaviourSingleton<InventoryManager>.Instance.AddItemByJson(data["d"]);
+                InventoryManager.Instance.AddItemByJson(data["d"]);
             }
             if (data.Keys.Contains("y"))
             {
                 JsonData Level = data["y"];
                 // Index 3 holds the player level id and index 1 the new reincarnation level.
-                MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevelId = (int)Level[3];
-                MonoBehaviourSingleton<DataManager>.Instance.PlayerData.SetReincarnationLevel((int)Level[1]);
+                DataManager.Instance.PlayerData.PlayerLevelId = (int)Level[3];
+                DataManager.Instance.PlayerData.SetReincarnationLevel((int)Level[1]);
                 // Example: 2 at index 1 sets the level to 20001 with 0 experience.
-                MonoBehaviourSingleton<PlayerController>.Instance.SetLevelAndExp((int)Level[1] * 10000 + 1, 0);
-                MonoBehaviourSingleton<GameManager>.Instance.SetGameMode(GameMode.LevelNormal);
-                MonoBehaviourSingleton<DataManager>.Instance.PlayerData.SetPlayerChapterData(null);
+                PlayerController.Instance.SetLevelAndExp((int)Level[1] * 10000 + 1, 0);
+                GameManager.Instance.SetGameMode(GameMode.LevelNormal);
+                DataManager.Instance.PlayerData.SetPlayerChapterData(null);
                 // Fetches conditions again so the form shows the new level's config. This happens
                 // only when "y" is present.
                 ConnectToServer();
             }
             // The dirty flag and the particle run on every success code, with or without "y".
-            MonoBehaviourSingleton<RedTipControl>.Instance.SetServerRedDotDirty(RedDotType.Reborn);
-            MonoBehaviourSingleton<ParticleManager>.Instance.ShowParticle(LevelUpType.RebornSuccess);
+            RedTipControl.Instance.SetServerRedDotDirty(RedDotType.Reborn);
+            ParticleManager.Instance.ShowParticle(LevelUpType.RebornSuccess);
         }
     }
 }

@@ -40,10 +40,10 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             this.Config = config;
             Receive = receive;
 
-            Icon.sprite = MonoBehaviourSingleton<SpriteManager>.Instance.GetSprite(this.Config.Icon);
+            Icon.sprite = SpriteManager.Instance.GetSprite(this.Config.Icon);
             // The frame always uses the Artifact quality sprite, not the Quality field.
-            QualityImg.sprite = MonoBehaviourSingleton<SpriteManager>.Instance.GetQualitySprite(ItemQuality.Artifact);
-            ReceLimitText.text = string.Format(GameConst.StringLvEnoughCanRec, MonoBehaviourSingleton<DataManager>.Instance.PlayerData.GetPlayerLevelText(config.Lv));
+            QualityImg.sprite = SpriteManager.Instance.GetQualitySprite(ItemQuality.Artifact);
+            ReceLimitText.text = string.Format(GameConst.StringLvEnoughCanRec, DataManager.Instance.PlayerData.GetPlayerLevelText(config.Lv));
             ItemCount.text = config.Num.ToString();
 
             if (!buy)
@@ -64,7 +64,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
                 {
                     // Claimable needs both the purchase and PlayerLevel at or above config.Lv. An
                     // equal level counts as enough.
-                    if (MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevel >= config.Lv)
+                    if (DataManager.Instance.PlayerData.PlayerLevel >= config.Lv)
                     {
                         UnReceiveBtn.SetActive(false);
                         ReceiveBtn.gameObject.SetActive(true);
@@ -87,12 +87,12 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         {
             if (!haveBought)
             {
-                MonoBehaviourSingleton<TipControl>.Instance.Tip_One(GameConst.StringFundNotBuy);
+                TipControl.Instance.Tip_One(GameConst.StringFundNotBuy);
                 return;
             }
-            if (MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevel < Config.Lv)
+            if (DataManager.Instance.PlayerData.PlayerLevel < Config.Lv)
             {
-                MonoBehaviourSingleton<TipControl>.Instance.Tip_One(GameConst.StringLevelNotEnough);
+                TipControl.Instance.Tip_One(GameConst.StringLevelNotEnough);
                 return;
             }
 

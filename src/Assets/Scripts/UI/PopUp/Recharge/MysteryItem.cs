@@ -39,7 +39,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             {
                 // The cast expects the form registered under UIMysteryShopForm to be of that type.
                 // The result is cached for later Inits.
-                _parentForm = (UIMysteryShopForm)MonoBehaviourSingleton<UIManager>.Instance.GetForm(UIFormId.UIMysteryShopForm);
+                _parentForm = (UIMysteryShopForm)UIManager.Instance.GetForm(UIFormId.UIMysteryShopForm);
             }
             _mysteryData = mysteryData;
             _itemName.text = _mysteryData.MysteryStoreData.Name;
@@ -49,7 +49,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             mysteryItemCover.SetMysteryDes(_mysteryData.MysteryStoreData.Contents);
             // The limit overlay shows while PlayerLevel is below LevelLimit and hides at exactly
             // LevelLimit.
-            bool belowLimit = MonoBehaviourSingleton<DataManager>.Instance.PlayerData.PlayerLevel < _mysteryData.MysteryStoreData.LevelLimit;
+            bool belowLimit = DataManager.Instance.PlayerData.PlayerLevel < _mysteryData.MysteryStoreData.LevelLimit;
             mysteryItemCover.SetLimitVisible(belowLimit, _mysteryData.MysteryStoreData.LevelLimit);
             mysteryItemCover.SetSoldOutVisible(mysteryData.SoldOut);
             gameObject.SetActive(true);

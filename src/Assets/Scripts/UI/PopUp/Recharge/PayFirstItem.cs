@@ -30,7 +30,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         {
             _firstPayItemId = id;
             _firstPayConfig = FirstPayConfig.Get(_firstPayItemId);
-            Icon.sprite = MonoBehaviourSingleton<SpriteManager>.Instance.GetSprite(_firstPayConfig.Icon);
+            Icon.sprite = SpriteManager.Instance.GetSprite(_firstPayConfig.Icon);
             infoText.text = _firstPayConfig.Desc;
             nameText.text = _firstPayConfig.Name;
             prieceText.text = string.Format(GameConst.StringRecharge, _firstPayConfig.Price);
@@ -38,7 +38,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
 
         public void BuyClick()
         {
-            BaseForm baseForm = MonoBehaviourSingleton<UIManager>.Instance.GetForm(UIFormId.UIFirstPayForm);
+            BaseForm baseForm = UIManager.Instance.GetForm(UIFormId.UIFirstPayForm);
             // The as-cast gives null when the form is not a UIFirstPayForm, and the click then
             // does nothing.
             UIFirstPayForm uFirstPayForm = baseForm as UIFirstPayForm;

@@ -76,7 +76,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         {
             PayItemID = id;
             payConfig = PayConfig.Get(id);
-            Icon.sprite = MonoBehaviourSingleton<SpriteManager>.Instance.GetSprite(payConfig.Icon);
+            Icon.sprite = SpriteManager.Instance.GetSprite(payConfig.Icon);
             InitInfo();
             // Runs with whatever _isDouble held before. SetIsDouble afterwards refreshes the texts
             // again.

@@ -146,7 +146,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
             PayObserver.PayStart();
             _payProductConfig = PayProductConfig.Get(payType);
             // Price is divided by 100 in integer arithmetic, so 600 gives 6 and 650 also gives 6.
-            MonoBehaviourSingleton<PayControl>.Instance.CheckPayForUseType(PayType.First, firstPayId, GetPayBack, string.Format(GameConst.StringPayTip, _payProductConfig.Price / 100), _payProductConfig.Price / 100);
+            PayControl.Instance.CheckPayForUseType(PayType.First, firstPayId, GetPayBack, string.Format(GameConst.StringPayTip, _payProductConfig.Price / 100), _payProductConfig.Price / 100);
         }
 
         private void GetPayBack(int code, JsonData data)
@@ -158,7 +158,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
                     // The first element of the reply is kept as the order id before payment
                     // starts.
                     PayControl.PayOrderID = data[0].ToString();
-                    MonoBehaviourSingleton<PayControl>.Instance.GoToPay(data, _payProductConfig.Desc, PayChannelType.None);
+                    PayControl.Instance.GoToPay(data, _payProductConfig.Desc, PayChannelType.None);
                     break;
                 default:
                     ErrorCode.PayErrorTips(code);
@@ -203,7 +203,7 @@ namespace Assets.Scripts.UI.PopUp.Recharge
         private void ShowForm(JsonData data)
         {
             _items.Clear();
-            _items = MonoBehaviourSingleton<DropManager>.Instance.GetItemsFormJsonMail(data, 0);
+            _items = DropManager.Instance.GetItemsFormJsonMail(data, 0);
             // A null or empty result leaves the reward list as it was.
             if (_items != null&&_items.Count>0)
             {
